@@ -1,0 +1,15 @@
+using UnityEngine;
+
+namespace TalroDor.VSRATE
+{
+    public class ButtonClose : MonoBehaviour
+    {
+        /// <summary>
+        /// Public and parameterless so a UI Button's OnClick list can call it.
+        /// </summary>
+        public void OnClickedClose()
+        {
+            RateUsManager.HideRateUsWindows();
+        }
+    }
+}
