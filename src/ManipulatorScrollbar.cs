@@ -25,8 +25,8 @@ public class ManipulatorScrollbar : MonoBehaviour, IPointerDownHandler, IPointer
     }
 
     void Update() {
-        // The value follows the scrollbar only while pressed, so it keeps its last reading after
-        // release.
+        // The value follows the scrollbar only while pressed; release and disabling set both
+        // back to centre.
         if (pressed)
             value = GetComponent<Scrollbar>().value;
     }
@@ -39,11 +39,13 @@ public class ManipulatorScrollbar : MonoBehaviour, IPointerDownHandler, IPointer
         pressed = false;
         // Snaps the scrollbar back to centre when released.
         GetComponent<Scrollbar>().value = 0.5f;
+        value = 0.5f;
     }
 
     void OnDisable() {
         pressed = false;
         GetComponent<Scrollbar>().value = 0.5f;
+        value = 0.5f;
     }
 
 

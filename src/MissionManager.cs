@@ -41,10 +41,10 @@ public class MissionManager : MonoBehaviour, IManager {
     public int currentPlace;
 
     /// <summary>
-    /// Holds the type of the last stage that was set up. SetMission reactivates the player and GUI
-    /// only when a stage's type differs from it.
+    /// Holds the type of the last stage that was set up, none before the first. SetMission
+    /// reactivates the player and GUI only when a stage's type differs from it.
     /// </summary>
-    MissionType firstType = MissionType.ConcreteMixer;
+    MissionType? firstType = null;
 
     private void OnDestroy()
     {
@@ -231,9 +231,9 @@ public class MissionManager : MonoBehaviour, IManager {
         Managers.Data.Save();
 
         // maxLevel grows only when the level just won is the furthest reached, and it stops at
-        // missions.Length.
+        // the last level, missions.Length - 1.
         if (Managers.Data.currentLevel == Managers.Data.maxLevel)
-           if (Managers.Data.maxLevel < missions.Length) Managers.Data.IncreaseMaxLevel();
+           if (Managers.Data.maxLevel < missions.Length - 1) Managers.Data.IncreaseMaxLevel();
 
         Managers.Game.ShowAdvertisement();
 

@@ -1,0 +1,6 @@
+/// <summary>
+/// The arguments of a LogTargetHandler.
+/// </summary>
+public class LogEventArgs : System.EventArgs
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A command handed to a UsCmdHandler.
+/// </summary>
+public class UsCmd
+{
+}
