@@ -18,6 +18,10 @@ public static class Scenes
     /// </summary>
     static readonly int[] levelPlaces = { 0, 2, 11, 8, 1, 4, 13, 5, 6, 3, 10, 18, 14, 15, 7, 9, 7 };
 
+    /// <summary>
+    /// The stage types in use; TruckTrailer is left out, as MissionManager.ActivatePlayer has no
+    /// vehicle for it.
+    /// </summary>
     static readonly MissionManager.MissionType[] stageTypes =
     {
         MissionManager.MissionType.Truck, MissionManager.MissionType.Excavator, MissionManager.MissionType.CraneAuto,

@@ -77,6 +77,15 @@ public class GameTests : SceneTest
     }
 
     [Fact]
+    public void LevelStartRunsItsDeactivateDestroyAndAddLighting()
+    {
+        StartGame(1, 1);
+        Assert.False(Scenes.Find("Debris 1").activeSelf);
+        StartGame(2, 2);
+        Assert.True(Scenes.Find("Light 2").activeSelf);
+    }
+
+    [Fact]
     public void MissionUpWrapsFromTheRowsLastLevelToItsFirst()
     {
         StartGame(6, 6, 13);

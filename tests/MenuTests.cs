@@ -30,6 +30,8 @@ public class MenuTests : SceneTest
         DataManager data = Managers.Data;
         Assert.Equal((3, 8, MenuMission.BonusTaskType.Time, 90, 400), (data.currentLevel, data.currentPlace, data.bonusTaskType, data.bonusTaskContent, data.curReward));
         Assert.Equal("Level 4", Scenes.Find<Text>("LevelText").text);
+        Assert.True(Scenes.Find("BonusInformer").activeSelf);
+        Assert.Equal("Bonus: finish in 90 s", Scenes.Find<Text>("BonusInformer").text);
     }
 
     [Fact]
