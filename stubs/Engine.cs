@@ -28,12 +28,12 @@ namespace UnityEngine
         {
             foreach (Component component in objects.SelectMany(o => o.components).ToArray())
             {
-                if (component.awoken && component.gameObject.activeSelf)
-                {
-                    Call(component, "OnDisable");
-                }
                 if (component.awoken)
                 {
+                    if (component.gameObject.activeSelf)
+                    {
+                        Call(component, "OnDisable");
+                    }
                     Call(component, "OnDestroy");
                 }
                 component.destroyed = component.gameObject.destroyed = true;
