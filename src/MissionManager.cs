@@ -441,7 +441,7 @@ public class MissionManager : MonoBehaviour, IManager {
         {
             if (missionIds[place, i] == -1) 
             {
-                i = 0;   
+                break;   
             }
             if (missionIds[place, i] == Managers.Data.currentLevel)
             {

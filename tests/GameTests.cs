@@ -85,11 +85,13 @@ public class GameTests : SceneTest
         Assert.True(Scenes.Find("Light 2").activeSelf);
     }
 
-    [Fact]
-    public void MissionUpWrapsFromTheRowsLastLevelToItsFirst()
+    [Theory]
+    [InlineData(6, 13, 4)]
+    [InlineData(0, 1, 0)]
+    public void MissionUpWrapsFromTheRowsLastLevelToItsFirstAndKeepsALevelNotInTheRow(int level, int place, int nextLevel)
     {
-        StartGame(6, 6, 13);
-        Managers.Missions.MissionUp();
-        Assert.Equal(4, PlayerPrefs.GetInt("currentLevel"));
+        StartGame(level, level, place);
+        Assert.True(System.Threading.Tasks.Task.Run(Managers.Missions.MissionUp).Wait(5000));
+        Assert.Equal(nextLevel, PlayerPrefs.GetInt("currentLevel"));
     }
 }
