@@ -16,7 +16,7 @@ public class InCorrectZone : MonoBehaviour
     {
         if (other.CompareTag("CorrectZone"))
         {
-            Messenger<string>.Broadcast("IN_CORRECT_ZONE", messageInZone, MessengerMode.DONT_REQUIRE_LISTENER);
+            Messenger<string>.Broadcast(GameEvents.IN_CORRECT_ZONE, messageInZone, MessengerMode.DONT_REQUIRE_LISTENER);
         }
     }
 
@@ -24,7 +24,7 @@ public class InCorrectZone : MonoBehaviour
     {
         if (other.CompareTag("CorrectZone"))
         {
-            Messenger<string>.Broadcast("IN_CORRECT_ZONE", messageOutZone, MessengerMode.DONT_REQUIRE_LISTENER);
+            Messenger<string>.Broadcast(GameEvents.IN_CORRECT_ZONE, messageOutZone, MessengerMode.DONT_REQUIRE_LISTENER);
         }
     }
 
@@ -34,7 +34,7 @@ public class InCorrectZone : MonoBehaviour
     /// </summary>
     void OnDisable()
     {
-        Messenger<string>.Broadcast("IN_CORRECT_ZONE", messageOutZone, MessengerMode.DONT_REQUIRE_LISTENER);
+        Messenger<string>.Broadcast(GameEvents.IN_CORRECT_ZONE, messageOutZone, MessengerMode.DONT_REQUIRE_LISTENER);
     }
 
     #endregion

@@ -62,12 +62,12 @@ public class MissionManager : MonoBehaviour, IManager {
 
     void Subscribe()
     {
-        Messenger<string, int>.AddListener("ACTION_DONE", OnActionDone);
+        Messenger<string, int>.AddListener(GameEvents.ACTION_DONE, OnActionDone);
     }
 
     void Unsubscribe()
     {
-        Messenger<string, int>.RemoveListener("ACTION_DONE", OnActionDone);
+        Messenger<string, int>.RemoveListener(GameEvents.ACTION_DONE, OnActionDone);
     }
 
     void LoadCurrentMission()

@@ -6,6 +6,6 @@ public class NextLevelButton: MonoBehaviour {
     {
         // DONT_REQUIRE_LISTENER lets this broadcast go out even with no NEXT_LEVEL_CLICKED
         // subscriber.
-        Messenger.Broadcast("NEXT_LEVEL_CLICKED", MessengerMode.DONT_REQUIRE_LISTENER);
+        Messenger.Broadcast(UIEvents.NEXT_LEVEL_CLICKED, MessengerMode.DONT_REQUIRE_LISTENER);
     }
 }
