@@ -72,8 +72,8 @@ public class MenuManager : MonoBehaviour {
             levelButtons[i].transform.FindChild("Text").GetComponent<Text>().enabled = false;
             levelButtons[i].transform.FindChild("ImageLock").GetComponent<Image>().enabled = true;
 
-            Button img = levelButtons[i].GetComponent<Button>();
-            img.enabled = false;
+            Button button = levelButtons[i].GetComponent<Button>();
+            button.enabled = false;
         }
     }
 
@@ -84,8 +84,8 @@ public class MenuManager : MonoBehaviour {
             locationButtons[i].locationButton.transform.FindChild("ImageLevel").GetComponent<Image>().enabled = false;
             locationButtons[i].locationButton.transform.FindChild("ImageLock").GetComponent<Image>().enabled = true;
 
-            Button img = locationButtons[i].locationButton.GetComponent<Button>();
-            img.enabled = false;
+            Button button = locationButtons[i].locationButton.GetComponent<Button>();
+            button.enabled = false;
         }
     }
 
@@ -101,8 +101,8 @@ public class MenuManager : MonoBehaviour {
                 locationButtons[i].locationButton.transform.FindChild("ImageLevel").GetComponent<Image>().enabled = true;
                 locationButtons[i].locationButton.transform.FindChild("ImageLock").GetComponent<Image>().enabled = false;
 
-                Button img = locationButtons[i].locationButton.GetComponent<Button>();
-                img.enabled = true;
+                Button button = locationButtons[i].locationButton.GetComponent<Button>();
+                button.enabled = true;
             }
         }
     }

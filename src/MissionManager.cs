@@ -20,7 +20,7 @@ public class MissionManager : MonoBehaviour, IManager {
 
     public Text MissionProgress;
     private int maxProgress;
-    private int curProggess;
+    private int curProgress;
 
     [SerializeField]
     TaskController taskController;
@@ -282,9 +282,9 @@ public class MissionManager : MonoBehaviour, IManager {
         // When progressToFinish is at least the stage count, the stage number is shown instead of
         // raw progress. For example, 3 stages with progressToFinish 5 shows "2/5" during the
         // second stage.
-        curProggess = thisMission.progressToFinish >= thisMultiMission.multiMission.Length ? missionIndex + 1 : currentProgress;
+        curProgress = thisMission.progressToFinish >= thisMultiMission.multiMission.Length ? missionIndex + 1 : currentProgress;
 
-        MissionProgress.text = "Progress: " + curProggess + "/" + thisMission.progressToFinish.ToString();
+        MissionProgress.text = "Progress: " + curProgress + "/" + thisMission.progressToFinish.ToString();
 
         // A stage ends only on exact equality. A total that steps past progressToFinish in one
         // call does not end it.
